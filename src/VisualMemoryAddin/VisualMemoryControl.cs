@@ -1,0 +1,459 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Drawing.Imaging;
+using EnvDTE;
+using EnvDTE80;
+using System.Drawing.Drawing2D;
+
+using System.Runtime.InteropServices;
+
+namespace VisualMemoryAddin
+{
+    public partial class VisualMemoryControl : UserControl
+    {
+        private int _instanceId;
+        private EnvDTE.Window _window;
+        private DTE2 _dte2;
+        private EnvDTE.Debugger _debugger;
+        private String _settingsFilename;
+        private bool _forcedVisible;
+
+        // Constructor
+
+        public VisualMemoryControl()
+        {
+            bool bSuccess = false;
+            try
+            {
+                InitializeComponent();
+
+                toolStripTextBoxAddress.Leave += new System.EventHandler(this.leaveEvent);
+                toolStripTextBoxWidth.Leave   += new System.EventHandler(this.leaveEvent);
+                toolStripTextBoxHeight.Leave  += new System.EventHandler(this.leaveEvent);
+
+                this.toolStripSpinScale.RealControl.ValueChanged += new System.EventHandler(this.leaveEvent);
+                this.toolStripCheckFlip.RealControl.CheckedChanged += new System.EventHandler(this.leaveEvent);;
+                this.toolStripCheckAlign.RealControl.CheckedChanged += new System.EventHandler(this.leaveEvent);;
+                
+                // format options for controlling visualisation
+
+                toolStripComboBoxFormat.Items.Add(new FormatItem("8bpp GrayScale",  PixelFormat.Format8bppIndexed));
+                // Separator entries use PixelFormat.Undefined, which autoUpdate treats as "no
+                // format" and getDepthBits maps to 0.
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                
+                toolStripComboBoxFormat.Items.Add(new FormatItem("16bpp RGB555",    PixelFormat.Format16bppRgb555));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("16bpp RGB565",    PixelFormat.Format16bppRgb565));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                
+                toolStripComboBoxFormat.Items.Add(new FormatItem("24bpp BGR",       PixelFormat.Format24bppRgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGR",       PixelFormat.Format32bppRgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGRA",      PixelFormat.Format32bppArgb));
+                // Selecting this item sets the default to 32bpp BGRA. It is done before the later
+                // items are added so Count - 1 points at it, and before SelectedIndexChanged is
+                // hooked up, so startup fires no update.
+                toolStripComboBoxFormat.SelectedIndex = toolStripComboBoxFormat.Items.Count - 1;
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGRA*",     PixelFormat.Format32bppPArgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                
+                // The third argument marks the channel order as RGB rather than the BGR order GDI+
+                // uses natively.
+                toolStripComboBoxFormat.Items.Add(new FormatItem("24bpp RGB",       PixelFormat.Format24bppRgb,   true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGB",       PixelFormat.Format32bppRgb,   true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGBA",      PixelFormat.Format32bppArgb,  true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGBA*",     PixelFormat.Format32bppPArgb, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                
+                // The fourth argument marks the alpha or padding byte as coming first in memory.
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp XRGB",      PixelFormat.Format32bppRgb,   false, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp ARGB",      PixelFormat.Format32bppArgb,  false, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp ARGB*",     PixelFormat.Format32bppPArgb, false, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                
+                toolStripComboBoxFormat.Items.Add(new FormatItem("48bpp BGR",       PixelFormat.Format48bppRgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("64bpp BGRA",      PixelFormat.Format64bppArgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("64bpp BGRA*",     PixelFormat.Format64bppPArgb));
+
+                toolStripComboBoxFormat.SelectedIndexChanged += new EventHandler(this.leaveEvent);
+
+                int s = 15;
+                toolStripSpinScale.Size = new Size(toolStripSpinScale.Size.Width, s);
+
+                bSuccess = true;
+            }
+            finally
+            {
+                // If any setup step throws, the control releases what it has built so far before
+                // the exception leaves the constructor.
+                if (!bSuccess)
+                    base.Dispose(true);
+            }
+        }
+
+
+        // ---- event handling ----
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            // Managed components are released only on an explicit Dispose; finalizer calls pass
+            // false and touch only the base class.
+            if (!A_0)
+            {
+                base.Dispose(false);
+            }
+            else
+            {
+            try
+            {
+                this.disposeComponents();
+            }
+            finally
+            {
+                base.Dispose(true);
+            }}
+
+        }
+
+        public void leaveEvent(Object sender, EventArgs e)
+        {
+            autoUpdate();
+        }
+
+        public void autoUpdate()
+        {
+            // No refresh while the tool window is hidden, so reading memory happens only when the
+            // result can be seen.
+            if (_window.Visible == false)
+                return;
+
+            // When the Hold button is checked, settings changes do not trigger a read; the Refresh
+            // button still calls update directly.
+            if (this.toolStripButtonGo.Checked)
+                return;
+
+            // check required arguments are set and do an update
+            if ((getAddress().Length != 0)      &&
+                (getWidth().Length   != 0)      &&
+                (getHeight().Length  != 0)      &&
+                (getFormat().format  != 0))
+            {
+                this.update();
+            }
+        }
+
+
+
+
+        unsafe public void display(byte* buff, uint len, int width, int height, int depth, PixelFormat format)
+        {
+            try
+            {
+
+                bool flip = getFlip();
+
+                // The spin control holds a percentage from 1 to 9999, so the factor runs from 0.01
+                // to 99.99. Example: 250 gives 2.5, and a 64x32 image becomes 160x80.
+                float iscale = (float)(getScale() / 100.0);
+        
+                float wI = width;
+                // Truncation can give 0 at small scales (width 50 at 1% is 0.5), and a zero-size
+                // Bitmap throws; the catch below then reports the message in the status bar.
+                int   wX = (int)((double)wI * iscale);
+                float hI = height;
+                int   hX = (int)((double)hI * iscale);
+
+                IntPtr intptr = new IntPtr(buff);
+                    
+                // This bitmap wraps the caller's buffer without copying it, so the buffer must
+                // stay valid and hold at least stride * height bytes until the bitmap is disposed.
+                Bitmap bitmap = new Bitmap(width, height, getStride(width, depth), format, intptr);
+
+                Bitmap outtap = new Bitmap(wX,hX, format);
+
+                Graphics grid = Graphics.FromImage(outtap);
+
+                // Enlarging uses nearest neighbour so each memory pixel stays a sharp block;
+                // shrinking uses bilinear so detail averages out instead of being dropped.
+                if (iscale > 1.0)
+                {
+                    grid.InterpolationMode = InterpolationMode.NearestNeighbor;
+                }
+                else {
+                    grid.InterpolationMode = InterpolationMode.HighQualityBilinear;
+                }
+               
+                // The half-pixel offset lines source pixel centres up with destination pixel
+                // centres, so edge rows and columns are not drawn half-width or blended with empty
+                // space when scaling.
+                RectangleF src = new RectangleF(-0.5f, -0.5f, wI + 0.5f, hI + 0.5f);
+                RectangleF dst = new RectangleF(-0.5f, -0.5f, wX + 0.5f, hX + 0.5f);
+
+                grid.DrawImage(bitmap, dst, src, GraphicsUnit.Pixel);
+
+                if (flip)
+                {
+                    // Rotate180FlipX equals a vertical flip alone, turning bottom-up rows right
+                    // way up.
+                    outtap.RotateFlip(RotateFlipType.Rotate180FlipX);
+                }
+            
+                // The old image is disposed only after the picture box holds the new one, so the
+                // box never points at a disposed image while it paints.
+                Image temp = this.pictureBox1.Image;
+
+                this.pictureBox1.Image = outtap;
+                this.pictureBox1.Anchor = AnchorStyles.Left | AnchorStyles.Top;
+                this.pictureBox1.Width = wX;
+                this.pictureBox1.Height = hX;
+                this.pictureBox1.Update();
+
+                if (temp != null)
+                    temp.Dispose();
+                grid.Dispose();
+                bitmap.Dispose();
+                
+            
+                // Reached only when every step above succeeded; any exception replaces this with
+                // its message instead.
+                setStatus(len.ToString() + " bytes read");
+            }
+            catch (Exception e)
+            {
+                setStatus(e.Message);
+            }
+        }
+
+        public void shutdown()
+        {
+            this.saveSettings();
+        }
+
+        public Image getTabPicture()
+        {
+            global::System.Resources.ResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(VisualMemoryControl));
+            Image image = (Image)resources.GetObject("toolStripContainer1.ContentPanel.BackgroundImage");
+            return image;
+        }
+
+        public EnvDTE.Window getWindow()
+        {
+            return _window;
+        }
+
+        // value getters
+
+
+        public String getAddress()
+        {
+            return this.toolStripTextBoxAddress.Text;
+        
+        }
+
+        public void setAddress(String s)
+        {
+            this.toolStripTextBoxAddress.Text = s;
+        }
+        
+
+        public String getWidth()
+        {
+            return this.toolStripTextBoxWidth.Text;
+        }
+
+        public String getHeight()
+        {
+            return this.toolStripTextBoxHeight.Text;
+        }
+
+        public FormatItem getFormat()
+        {
+            return this.toolStripComboBoxFormat.SelectedItem as FormatItem;
+        }
+
+        public int getStride(int width, int depth)
+        {
+            // Rounds the row size up to a multiple of 4 bytes, the row alignment GDI+ expects for
+            // a bitmap built over raw memory. Example: width 10 at 24 bits gives 30 bytes, padded
+            // to 32.
+            return ((width * depth / 8) + 3) & ~3;
+        }
+
+        public int getScale()
+        {
+            decimal v = this.toolStripSpinScale.RealControl.Value;
+            return decimal.ToInt32(v);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool getFlip()
+        {
+            return this.toolStripCheckFlip.RealControl.Checked;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool getAlign()
+        {
+            return this.toolStripCheckAlign.RealControl.Checked;
+        }
+
+        public void setStatus(String s)
+        {
+            DateTime myDate = DateTime.Now;
+            this.toolStripLabelTime.Text = myDate.ToLongTimeString();
+            this.toolStripLabelStatus.Text = s;
+        }
+
+
+        private void VisualMemoryControl_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void toolStripButtonRefresh_Click(object sender, EventArgs e)
+        {
+            this.update();
+        }
+
+        private void toolStripButtonGo_Click(object sender, EventArgs e)
+        {
+            // The button acts as a toggle. Calling leaveEvent afterwards means releasing Hold
+            // refreshes at once with the current settings.
+            this.toolStripButtonGo.Checked = !this.toolStripButtonGo.Checked;
+            this.leaveEvent(sender, e);
+        }
+
+
+        private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
+        {
+            toolStripMenuAddressToolbar.Checked = toolStripAddress.Visible;
+            toolStripMenuDimensionsToolbar.Checked = toolStripWHD.Visible;
+            toolStripMenuStatusToolbar.Checked = toolStripStatus.Visible;
+        }
+
+        private void toolStripMenuAddressToolbar_Click(object sender, EventArgs e)
+        {
+            toolStripAddress.Visible = toolStripMenuAddressToolbar.Checked;
+            
+            // When both toolbars are visible they are placed again at their designer positions,
+            // keeping them stacked rather than overlapping after one is hidden and shown.
+            if (toolStripAddress.Visible && toolStripWHD.Visible)
+            {
+                this.toolStripAddress.Location = new Point(3, 0);
+                this.toolStripWHD.Location = new Point(3, 29);
+            }
+        }
+
+        private void toolStripMenuDimensionsToolbar_Click(object sender, EventArgs e)
+        {
+            toolStripWHD.Visible = toolStripMenuDimensionsToolbar.Checked;
+            
+            if (toolStripAddress.Visible && toolStripWHD.Visible)
+            {
+                this.toolStripAddress.Location = new Point(3, 0);
+                this.toolStripWHD.Location = new Point(3, 29);
+            }
+            
+            
+            
+        }
+
+ 
+        private void toolStripMenuOptionsToolbar_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void toolStripMenuScaleToolbar_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void statusBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            toolStripStatus.Visible = toolStripMenuStatusToolbar.Checked;
+        }
+
+        private void toolStripContainer1_TopToolStripPanel_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// One entry of the format dropdown: its display name, the GDI+ pixel format, and flags for
+        /// channel order and byte order.
+        /// </summary>
+        public class FormatItem
+        {
+            public String name;
+            public PixelFormat format;
+            public bool bgr;
+            public bool bigendian;
+
+            public FormatItem(String name_, PixelFormat format_)
+            {
+                name = name_;
+                format = format_;
+                bgr = false;
+                bigendian = false;
+            }
+
+            public FormatItem(String name_, PixelFormat format_, bool bgr_)
+            {
+                name = name_;
+                format = format_;
+                bgr = bgr_;
+                bigendian = false;
+            }
+
+            public FormatItem(String name_, PixelFormat format_, bool bgr_, bool bigendian_)
+            {
+                name = name_;
+                format = format_;
+                bgr = bgr_;
+                bigendian = bigendian_;
+            }
+
+            public override String ToString()
+            {
+                return name;
+            }
+
+            /// <summary>
+            /// Bits per pixel for each format in the list, used for stride. Unknown formats,
+            /// including Undefined, give 0.
+            /// </summary>
+            public int getDepthBits()
+            {
+                switch (format)
+                {
+                    case PixelFormat.Format8bppIndexed:
+                        return 8;
+                    case PixelFormat.Format16bppGrayScale:
+                    case PixelFormat.Format16bppRgb555:
+                    case PixelFormat.Format16bppRgb565:
+                        return 16;
+                    case PixelFormat.Format24bppRgb:
+                        return 24;
+                    case PixelFormat.Format32bppRgb:
+                    case PixelFormat.Format32bppArgb:
+                    case PixelFormat.Format32bppPArgb:
+                        return 32;
+                    case PixelFormat.Format48bppRgb:
+                        return 48;
+                    case PixelFormat.Format64bppArgb:
+                    case PixelFormat.Format64bppPArgb:
+                        return 64;
+                    default:
+                        return 0;
+                }
+            }
+        }
+    }
+}
