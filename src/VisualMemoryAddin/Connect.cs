@@ -36,6 +36,24 @@ namespace VisualMemoryAddin
 		{
 		}
 
+        /// <summary>Called when the add-in is loaded; the one-time UI setup pass puts the commands on the Tools menu.</summary>
+        public virtual void OnConnection(object application, ext_ConnectMode connectMode, object addInInst, ref Array custom)
+        {
+            _applicationObject = (DTE2)application;
+            _addInInstance = (AddIn)addInInst;
+            _me = this;
+
+            if (connectMode == ext_ConnectMode.ext_cm_UISetup)
+            {
+                object[] contextGUIDs = new object[] { };
+                CommandBar menuBarCommandBar = ((CommandBars)_applicationObject.CommandBars)["MenuBar"];
+                CommandBarPopup toolsPopup = (CommandBarPopup)menuBarCommandBar.Controls["Tools"];
+
+                for (int index = 1; index <= 4; index++)
+                    addCommandMenu(index, contextGUIDs, toolsPopup.CommandBar);
+            }
+        }
+
         /// <summary>Called when the add-in was updated, before OnStartupComplete().</summary>
         /// <param name="custom">Previous versions custom add-in settings</param>
         public virtual void OnAddInsUpdate(ref Array custom)
@@ -139,6 +157,31 @@ namespace VisualMemoryAddin
             if(_me.control2 != null) _me.control2.autoUpdate();
             if(_me.control3 != null) _me.control3.autoUpdate();
             if(_me.control4 != null) _me.control4.autoUpdate();
+        }
+
+        private void initControls()
+        {
+            Windows2 windows2 = (Windows2)_applicationObject.Windows;
+            String assemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
+
+            control1 = createControl(windows2, assemblyPath, 1, "{5E2F0C61-3D4A-4B8E-9C1F-2A7B6D9E0F11}");
+            control2 = createControl(windows2, assemblyPath, 2, "{5E2F0C61-3D4A-4B8E-9C1F-2A7B6D9E0F12}");
+            control3 = createControl(windows2, assemblyPath, 3, "{5E2F0C61-3D4A-4B8E-9C1F-2A7B6D9E0F13}");
+            control4 = createControl(windows2, assemblyPath, 4, "{5E2F0C61-3D4A-4B8E-9C1F-2A7B6D9E0F14}");
+
+            _events2 = (Events2)_applicationObject.Events;
+            _debuggerEvents = _events2.DebuggerEvents;
+            _debuggerEvents.OnEnterBreakMode += new _dispDebuggerEvents_OnEnterBreakModeEventHandler(OnEnterBreakMode);
+        }
+
+        private VisualMemoryControl createControl(Windows2 windows2, String assemblyPath, int index, String guid)
+        {
+            object controlObject = null;
+            EnvDTE.Window window = windows2.CreateToolWindow2(_addInInstance, assemblyPath, "VisualMemoryAddin.VisualMemoryControl", "Visual Memory " + index.ToString(), guid, ref controlObject);
+            VisualMemoryControl control = (VisualMemoryControl)controlObject;
+            control.init(window, index, _applicationObject);
+            window.SetTabPicture(control.getTabPicture());
+            return control;
         }
 
         /// <summary>

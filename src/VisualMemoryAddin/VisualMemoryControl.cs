@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using EnvDTE;
 using EnvDTE80;
 using System.Drawing.Drawing2D;
+using System.IO;
 
 using System.Runtime.InteropServices;
 
@@ -19,6 +20,17 @@ namespace VisualMemoryAddin
         private EnvDTE.Debugger _debugger;
         private String _settingsFilename;
         private bool _forcedVisible;
+
+        private const uint PROCESS_VM_READ = 0x0010;
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern IntPtr OpenProcess(uint dwDesiredAccess, bool bInheritHandle, int dwProcessId);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool ReadProcessMemory(IntPtr hProcess, IntPtr lpBaseAddress, byte[] lpBuffer, IntPtr nSize, out IntPtr lpNumberOfBytesRead);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
 
         // Constructor
 
@@ -146,6 +158,81 @@ namespace VisualMemoryAddin
 
 
 
+        unsafe public void update()
+        {
+            try
+            {
+                Expression expression = _debugger.GetExpression(getAddress(), false, -1);
+                if (!expression.IsValidValue)
+                {
+                    setStatus(expression.Value);
+                    return;
+                }
+
+                // The value begins with the number, "0x..." for a pointer, and may go on after a space.
+                String value = expression.Value.Split(' ')[0];
+                long address = value.StartsWith("0x") ? Convert.ToInt64(value.Substring(2), 16) : Convert.ToInt64(value);
+
+                int width = Convert.ToInt32(getWidth());
+                int height = Convert.ToInt32(getHeight());
+                FormatItem format = getFormat();
+                int depth = format.getDepthBits();
+                int rowBytes = getAlign() ? getStride(width, depth) : width * depth / 8;
+
+                byte[] memory = new byte[rowBytes * height];
+                IntPtr read;
+                IntPtr process = OpenProcess(PROCESS_VM_READ, false, _debugger.CurrentProcess.ProcessID);
+                bool success = ReadProcessMemory(process, new IntPtr(address), memory, new IntPtr(memory.Length), out read);
+                CloseHandle(process);
+                if (!success)
+                {
+                    setStatus("Could not read " + memory.Length.ToString() + " bytes at " + value);
+                    return;
+                }
+
+                // display() can't draw an indexed format, so gray bytes go on as 24-bit gray.
+                int pixelBytes = depth / 8;
+                PixelFormat pixelFormat = format.format;
+                if (pixelFormat == PixelFormat.Format8bppIndexed)
+                {
+                    depth = 24;
+                    pixelFormat = PixelFormat.Format24bppRgb;
+                }
+
+                // order[b] is the byte of the pixel in memory that becomes byte b in GDI+'s order.
+                int[] order = new int[depth / 8];
+                for (int b = 0; b < order.Length; b++)
+                    order[b] = (order.Length == pixelBytes) ? b : 0;
+                if (format.bgr)
+                {
+                    order[0] = 2;
+                    order[2] = 0;
+                }
+                if (format.bigendian)
+                    Array.Reverse(order);
+
+                int stride = getStride(width, depth);
+                byte[] buffer = new byte[stride * height];
+                for (int y = 0; y < height; y++)
+                {
+                    for (int x = 0; x < width; x++)
+                    {
+                        for (int b = 0; b < order.Length; b++)
+                            buffer[y * stride + x * order.Length + b] = memory[y * rowBytes + x * pixelBytes + order[b]];
+                    }
+                }
+
+                fixed (byte* buff = buffer)
+                {
+                    display(buff, (uint)read.ToInt64(), width, height, depth, pixelFormat);
+                }
+            }
+            catch (Exception e)
+            {
+                setStatus(e.Message);
+            }
+        }
+
         unsafe public void display(byte* buff, uint len, int width, int height, int depth, PixelFormat format)
         {
             try
@@ -228,6 +315,37 @@ namespace VisualMemoryAddin
         public void shutdown()
         {
             this.saveSettings();
+        }
+
+        public void init(EnvDTE.Window window, int instanceId, DTE2 dte2)
+        {
+            _window = window;
+            _instanceId = instanceId;
+            _dte2 = dte2;
+            _debugger = dte2.Debugger;
+            _settingsFilename = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VisualMemoryAddin", "VisualMemory" + instanceId.ToString() + ".txt");
+            loadSettings();
+        }
+
+        public void saveSettings()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(_settingsFilename));
+            File.WriteAllLines(_settingsFilename, new String[] { getAddress(), getWidth(), getHeight(), getFormat().ToString(), getScale().ToString(), getFlip().ToString(), getAlign().ToString() });
+        }
+
+        private void loadSettings()
+        {
+            if (!File.Exists(_settingsFilename))
+                return;
+
+            String[] lines = File.ReadAllLines(_settingsFilename);
+            setAddress(lines[0]);
+            this.toolStripTextBoxWidth.Text = lines[1];
+            this.toolStripTextBoxHeight.Text = lines[2];
+            this.toolStripComboBoxFormat.SelectedIndex = this.toolStripComboBoxFormat.FindStringExact(lines[3]);
+            this.toolStripSpinScale.RealControl.Value = Convert.ToDecimal(lines[4]);
+            this.toolStripCheckFlip.RealControl.Checked = Convert.ToBoolean(lines[5]);
+            this.toolStripCheckAlign.RealControl.Checked = Convert.ToBoolean(lines[6]);
         }
 
         public Image getTabPicture()
