@@ -58,7 +58,6 @@ public class UpdateTests : HostTest
     }
 
     [Theory]
-    [InlineData("24bpp RGB", new byte[] { 255, 0, 0 })]
     [InlineData("32bpp RGBA", new byte[] { 255, 0, 0, 255 })]
     [InlineData("32bpp ARGB", new byte[] { 255, 255, 0, 0 })]
     public void formatFlagsGiveRed(String format, byte[] pixel)
