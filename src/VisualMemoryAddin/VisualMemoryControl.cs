@@ -235,6 +235,9 @@ namespace VisualMemoryAddin
 
         unsafe public void display(byte* buff, uint len, int width, int height, int depth, PixelFormat format)
         {
+            Bitmap bitmap = null;
+            Bitmap outtap = null;
+            Graphics grid = null;
             try
             {
 
@@ -255,11 +258,11 @@ namespace VisualMemoryAddin
                     
                 // This bitmap wraps the caller's buffer without copying it, so the buffer must
                 // stay valid and hold at least stride * height bytes until the bitmap is disposed.
-                Bitmap bitmap = new Bitmap(width, height, getStride(width, depth), format, intptr);
+                bitmap = new Bitmap(width, height, getStride(width, depth), format, intptr);
 
-                Bitmap outtap = new Bitmap(wX,hX, format);
+                outtap = new Bitmap(wX,hX, format);
 
-                Graphics grid = Graphics.FromImage(outtap);
+                grid = Graphics.FromImage(outtap);
 
                 // Enlarging uses nearest neighbour so each memory pixel stays a sharp block;
                 // shrinking uses bilinear so detail averages out instead of being dropped.
@@ -308,6 +311,9 @@ namespace VisualMemoryAddin
             }
             catch (Exception e)
             {
+                if (grid != null) grid.Dispose();
+                if (bitmap != null) bitmap.Dispose();
+                if (outtap != null && outtap != this.pictureBox1.Image) outtap.Dispose();
                 setStatus(e.Message);
             }
         }

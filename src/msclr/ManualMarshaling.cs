@@ -50,6 +50,7 @@ namespace msclr
                         if (mo != null) mo.Dispose();
                     }
                     while (it.MoveNext());
+                this._clean_up_list.Clear();
             }
         }
 
@@ -69,6 +70,7 @@ namespace msclr
                     Module1.nd((void*)this._ptr);
                 else
                     FinalizePointer();
+                this._ptr = null;
             }
             public void Dispose()
             {
@@ -127,6 +129,7 @@ namespace msclr
             {
                 if (this._ip != IntPtr.Zero)
                     Marshal.FreeHGlobal(this._ip);
+                this._ip = IntPtr.Zero;
             }
         private IntPtr _ip;
         }
