@@ -6,7 +6,7 @@ internal class Module1
     /// <summary>
     /// Default key order of the string maps: ordinal "less than".
     /// </summary>
-    internal static bool ks(String left, String right)
+    internal static bool lessOrdinal(String left, String right)
     {
         return String.CompareOrdinal(left, right) < 0;
     }
@@ -14,7 +14,7 @@ internal class Module1
     /// <summary>
     /// Frees native memory taken with Marshal's HGlobal allocator.
     /// </summary>
-    internal static unsafe void nd(void* pointer)
+    internal static unsafe void freeNative(void* pointer)
     {
         Marshal.FreeHGlobal((IntPtr)pointer);
     }

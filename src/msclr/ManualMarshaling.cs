@@ -60,14 +60,14 @@ namespace msclr
         };
 
         /// <summary>
-        /// Holds _ptr and hands it to Module1.nd on both the Dispose and the finalizing path.
+        /// Holds _ptr and hands it to Module1.freeNative on both the Dispose and the finalizing path.
         /// </summary>
         internal class NativePointerHolder : context_node_base, IDisposable
         {
             protected virtual unsafe void Dispose(bool disposing)
             {
                 if (disposing)
-                    Module1.nd((void*)this._ptr);
+                    Module1.freeNative(this._ptr);
                 else
                     FinalizePointer();
                 this._ptr = null;
@@ -80,11 +80,11 @@ namespace msclr
 
             private unsafe void DestroyPointer()
             {
-                Module1.nd((void*)this._ptr);
+                Module1.freeNative(this._ptr);
             }
             private unsafe void FinalizePointer()
             {
-                Module1.nd((void*)this._ptr);
+                Module1.freeNative(this._ptr);
             }
         private unsafe sbyte* _ptr;
         }

@@ -38,8 +38,8 @@ namespace cliext.impl
 
         public MapComparer()
         {
-            // Falls back to Module1.ks as the key comparison when no predicate is supplied.
-            this.comp = new BinaryDelegate<string, string, bool>(Module1.ks);
+            // Falls back to Module1.lessOrdinal as the key comparison when no predicate is supplied.
+            this.comp = new BinaryDelegate<string, string, bool>(Module1.lessOrdinal);
             this._Multi = false;
         }
 
