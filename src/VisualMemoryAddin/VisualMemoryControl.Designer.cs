@@ -87,7 +87,7 @@ namespace VisualMemoryAddin
             // 
             // toolStripContainer1.ContentPanel
             // 
-            this.toolStripContainer1.ContentPanel.BackgroundImage = ((System.Drawing.Image)((System.Drawing.Image)(resources.GetObject("toolStripContainer1.ContentPanel.BackgroundImage"))));
+            this.toolStripContainer1.ContentPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolStripContainer1.ContentPanel.BackgroundImage")));
             this.toolStripContainer1.ContentPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.toolStripContainer1.ContentPanel.Controls.Add(this.panel1);
             this.toolStripContainer1.ContentPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -375,7 +375,7 @@ namespace VisualMemoryAddin
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureBox1.BackColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage"))));
+            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
             this.pictureBox1.ContextMenuStrip = this.contextMenuStrip1;
             this.pictureBox1.InitialImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.InitialImage")));
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);

@@ -46,8 +46,8 @@ namespace VisualMemoryAddin
                 toolStripTextBoxHeight.Leave  += new System.EventHandler(this.leaveEvent);
 
                 this.toolStripSpinScale.RealControl.ValueChanged += new System.EventHandler(this.leaveEvent);
-                this.toolStripCheckFlip.RealControl.CheckedChanged += new System.EventHandler(this.leaveEvent);;
-                this.toolStripCheckAlign.RealControl.CheckedChanged += new System.EventHandler(this.leaveEvent);;
+                this.toolStripCheckFlip.RealControl.CheckedChanged += new System.EventHandler(this.leaveEvent);
+                this.toolStripCheckAlign.RealControl.CheckedChanged += new System.EventHandler(this.leaveEvent);
                 
                 // format options for controlling visualisation
 
@@ -90,8 +90,7 @@ namespace VisualMemoryAddin
 
                 toolStripComboBoxFormat.SelectedIndexChanged += new EventHandler(this.leaveEvent);
 
-                int s = 15;
-                toolStripSpinScale.Size = new Size(toolStripSpinScale.Size.Width, s);
+                toolStripSpinScale.Size = new Size(toolStripSpinScale.Size.Width, 15);
 
                 bSuccess = true;
             }
@@ -254,11 +253,9 @@ namespace VisualMemoryAddin
                 float hI = height;
                 int   hX = (int)((double)hI * iscale);
 
-                IntPtr intptr = new IntPtr(buff);
-                    
                 // This bitmap wraps the caller's buffer without copying it, so the buffer must
                 // stay valid and hold at least stride * height bytes until the bitmap is disposed.
-                bitmap = new Bitmap(width, height, getStride(width, depth), format, intptr);
+                bitmap = new Bitmap(width, height, getStride(width, depth), format, new IntPtr(buff));
 
                 outtap = new Bitmap(wX,hX, format);
 
@@ -357,8 +354,7 @@ namespace VisualMemoryAddin
         public Image getTabPicture()
         {
             global::System.Resources.ResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(VisualMemoryControl));
-            Image image = (Image)resources.GetObject("toolStripContainer1.ContentPanel.BackgroundImage");
-            return image;
+            return (Image)resources.GetObject("toolStripContainer1.ContentPanel.BackgroundImage");
         }
 
         public EnvDTE.Window getWindow()
@@ -406,8 +402,7 @@ namespace VisualMemoryAddin
 
         public int getScale()
         {
-            decimal v = this.toolStripSpinScale.RealControl.Value;
-            return decimal.ToInt32(v);
+            return decimal.ToInt32(this.toolStripSpinScale.RealControl.Value);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -424,8 +419,7 @@ namespace VisualMemoryAddin
 
         public void setStatus(String s)
         {
-            DateTime myDate = DateTime.Now;
-            this.toolStripLabelTime.Text = myDate.ToLongTimeString();
+            this.toolStripLabelTime.Text = DateTime.Now.ToLongTimeString();
             this.toolStripLabelStatus.Text = s;
         }
 

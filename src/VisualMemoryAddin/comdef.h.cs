@@ -8,10 +8,9 @@ namespace VisualMemoryAddin
     {
         protected override void UpdateEditText()
         {
-            decimal v = this.Value;
             // Moves the caret to the end before the text is replaced.
             this.Select(this.Text.Length, 0);
-            this.Text = v.ToString() + '%';
+            this.Text = this.Value.ToString() + '%';
         }
         protected override void OnEnter(System.EventArgs e)
         {
@@ -29,8 +28,7 @@ namespace VisualMemoryAddin
             // once focus leaves.
             if (!this.Text.EndsWith("%"))
             {
-                decimal v = this.Value;
-                this.Text = v.ToString() + '%';
+                this.Text = this.Value.ToString() + '%';
             }
             base.OnLeave(e);
         }
@@ -66,9 +64,8 @@ namespace VisualMemoryAddin
         {
             try
             {
-                var cb = Control as System.Windows.Forms.CheckBox;
-                checkBox = cb;
-                cb.UseVisualStyleBackColor = true;
+                checkBox = Control as System.Windows.Forms.CheckBox;
+                checkBox.UseVisualStyleBackColor = true;
                 // Transparent lets the tool strip background show behind the check box.
                 checkBox.BackColor = System.Drawing.Color.Transparent;
             }

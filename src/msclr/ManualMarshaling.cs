@@ -97,10 +97,8 @@ namespace msclr
             /// </summary>
             public unsafe UnicodeStringHolder(char ** _to_object, string _from_object)
             {
-                // Some housekeeping.
-                IntPtr _ip = Marshal.StringToHGlobalUni(_from_object);
-                this._ip = _ip;
-                (*_to_object) = (char * )((void*) _ip);
+                this._ip = Marshal.StringToHGlobalUni(_from_object);
+                (*_to_object) = (char*)(void*)this._ip;
             }
 
             protected virtual void Dispose(bool disposing)
