@@ -106,11 +106,11 @@ namespace VisualMemoryAddin
 
         // ---- event handling ----
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Managed components are released only on an explicit Dispose; finalizer calls pass
             // false and touch only the base class.
-            if (!A_0)
+            if (!disposing)
             {
                 base.Dispose(false);
             }
@@ -202,7 +202,7 @@ namespace VisualMemoryAddin
                 int[] order = new int[depth / 8];
                 for (int b = 0; b < order.Length; b++)
                     order[b] = (order.Length == pixelBytes) ? b : 0;
-                if (format.bgr)
+                if (format.rgb)
                 {
                     order[0] = 2;
                     order[2] = 0;
@@ -235,8 +235,8 @@ namespace VisualMemoryAddin
         unsafe public void display(byte* buff, uint len, int width, int height, int depth, PixelFormat format)
         {
             Bitmap bitmap = null;
-            Bitmap outtap = null;
-            Graphics grid = null;
+            Bitmap output = null;
+            Graphics graphics = null;
             try
             {
 
@@ -257,18 +257,18 @@ namespace VisualMemoryAddin
                 // stay valid and hold at least stride * height bytes until the bitmap is disposed.
                 bitmap = new Bitmap(width, height, getStride(width, depth), format, new IntPtr(buff));
 
-                outtap = new Bitmap(wX,hX, format);
+                output = new Bitmap(wX,hX, format);
 
-                grid = Graphics.FromImage(outtap);
+                graphics = Graphics.FromImage(output);
 
                 // Enlarging uses nearest neighbour so each memory pixel stays a sharp block;
                 // shrinking uses bilinear so detail averages out instead of being dropped.
                 if (iscale > 1.0)
                 {
-                    grid.InterpolationMode = InterpolationMode.NearestNeighbor;
+                    graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
                 }
                 else {
-                    grid.InterpolationMode = InterpolationMode.HighQualityBilinear;
+                    graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
                 }
                
                 // The half-pixel offset lines source pixel centres up with destination pixel
@@ -277,20 +277,20 @@ namespace VisualMemoryAddin
                 RectangleF src = new RectangleF(-0.5f, -0.5f, wI + 0.5f, hI + 0.5f);
                 RectangleF dst = new RectangleF(-0.5f, -0.5f, wX + 0.5f, hX + 0.5f);
 
-                grid.DrawImage(bitmap, dst, src, GraphicsUnit.Pixel);
+                graphics.DrawImage(bitmap, dst, src, GraphicsUnit.Pixel);
 
                 if (flip)
                 {
                     // Rotate180FlipX equals a vertical flip alone, turning bottom-up rows right
                     // way up.
-                    outtap.RotateFlip(RotateFlipType.Rotate180FlipX);
+                    output.RotateFlip(RotateFlipType.Rotate180FlipX);
                 }
             
                 // The old image is disposed only after the picture box holds the new one, so the
                 // box never points at a disposed image while it paints.
                 Image temp = this.pictureBox1.Image;
 
-                this.pictureBox1.Image = outtap;
+                this.pictureBox1.Image = output;
                 this.pictureBox1.Anchor = AnchorStyles.Left | AnchorStyles.Top;
                 this.pictureBox1.Width = wX;
                 this.pictureBox1.Height = hX;
@@ -298,7 +298,7 @@ namespace VisualMemoryAddin
 
                 if (temp != null)
                     temp.Dispose();
-                grid.Dispose();
+                graphics.Dispose();
                 bitmap.Dispose();
                 
             
@@ -308,9 +308,9 @@ namespace VisualMemoryAddin
             }
             catch (Exception e)
             {
-                if (grid != null) grid.Dispose();
+                if (graphics != null) graphics.Dispose();
                 if (bitmap != null) bitmap.Dispose();
-                if (outtap != null && outtap != this.pictureBox1.Image) outtap.Dispose();
+                if (output != null && output != this.pictureBox1.Image) output.Dispose();
                 setStatus(e.Message);
             }
         }
@@ -511,30 +511,30 @@ namespace VisualMemoryAddin
         {
             public String name;
             public PixelFormat format;
-            public bool bgr;
+            public bool rgb;
             public bool bigendian;
 
             public FormatItem(String name_, PixelFormat format_)
             {
                 name = name_;
                 format = format_;
-                bgr = false;
+                rgb = false;
                 bigendian = false;
             }
 
-            public FormatItem(String name_, PixelFormat format_, bool bgr_)
+            public FormatItem(String name_, PixelFormat format_, bool rgb_)
             {
                 name = name_;
                 format = format_;
-                bgr = bgr_;
+                rgb = rgb_;
                 bigendian = false;
             }
 
-            public FormatItem(String name_, PixelFormat format_, bool bgr_, bool bigendian_)
+            public FormatItem(String name_, PixelFormat format_, bool rgb_, bool bigendian_)
             {
                 name = name_;
                 format = format_;
-                bgr = bgr_;
+                rgb = rgb_;
                 bigendian = bigendian_;
             }
 
