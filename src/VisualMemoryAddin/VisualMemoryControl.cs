@@ -54,11 +54,11 @@ namespace VisualMemoryAddin
                 toolStripComboBoxFormat.Items.Add(new FormatItem("8bpp GrayScale",  PixelFormat.Format8bppIndexed));
                 // Separator entries use PixelFormat.Undefined, which autoUpdate treats as "no
                 // format" and getDepthBits maps to 0.
-                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem(Constants.ComboDivider, PixelFormat.Undefined));
                 
                 toolStripComboBoxFormat.Items.Add(new FormatItem("16bpp RGB555",    PixelFormat.Format16bppRgb555));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("16bpp RGB565",    PixelFormat.Format16bppRgb565));
-                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem(Constants.ComboDivider, PixelFormat.Undefined));
                 
                 toolStripComboBoxFormat.Items.Add(new FormatItem("24bpp BGR",       PixelFormat.Format24bppRgb));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGR",       PixelFormat.Format32bppRgb));
@@ -68,7 +68,7 @@ namespace VisualMemoryAddin
                 // hooked up, so startup fires no update.
                 toolStripComboBoxFormat.SelectedIndex = toolStripComboBoxFormat.Items.Count - 1;
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGRA*",     PixelFormat.Format32bppPArgb));
-                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem(Constants.ComboDivider, PixelFormat.Undefined));
                 
                 // The third argument marks the channel order as RGB rather than the BGR order GDI+
                 // uses natively.
@@ -76,13 +76,13 @@ namespace VisualMemoryAddin
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGB",       PixelFormat.Format32bppRgb,   true));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGBA",      PixelFormat.Format32bppArgb,  true));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGBA*",     PixelFormat.Format32bppPArgb, true));
-                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem(Constants.ComboDivider, PixelFormat.Undefined));
                 
                 // The fourth argument marks the alpha or padding byte as coming first in memory.
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp XRGB",      PixelFormat.Format32bppRgb,   false, true));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp ARGB",      PixelFormat.Format32bppArgb,  false, true));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp ARGB*",     PixelFormat.Format32bppPArgb, false, true));
-                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------",   PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem(Constants.ComboDivider, PixelFormat.Undefined));
                 
                 toolStripComboBoxFormat.Items.Add(new FormatItem("48bpp BGR",       PixelFormat.Format48bppRgb));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("64bpp BGRA",      PixelFormat.Format64bppArgb));
